@@ -27,7 +27,7 @@ namespace WindowsAzure.Messaging {
 		internal PnsSpecificRegistrationFactory(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.microsoft.windowsazure.messaging']/class[@name='PnsSpecificRegistrationFactory']/method[@name='getAPIOrigin' and count(parameter)=0]"
-		public string APIOrigin {
+		public unsafe string APIOrigin {
 			[global::Android.Runtime.Register ("getAPIOrigin", "()Ljava/lang/String;", "GetGetAPIOriginHandler")]
 			get {
 				const string __id = "getAPIOrigin.()Ljava/lang/String;";
@@ -37,7 +37,7 @@ namespace WindowsAzure.Messaging {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.microsoft.windowsazure.messaging']/class[@name='PnsSpecificRegistrationFactory']/method[@name='getInstance' and count(parameter)=0]"
-		public static global::WindowsAzure.Messaging.PnsSpecificRegistrationFactory Instance {
+		public static unsafe global::WindowsAzure.Messaging.PnsSpecificRegistrationFactory Instance {
 			[global::Android.Runtime.Register ("getInstance", "()Lcom/microsoft/windowsazure/messaging/PnsSpecificRegistrationFactory;", "GetGetInstanceHandler")]
 			get {
 				const string __id = "getInstance.()Lcom/microsoft/windowsazure/messaging/PnsSpecificRegistrationFactory;";
@@ -47,7 +47,7 @@ namespace WindowsAzure.Messaging {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.microsoft.windowsazure.messaging']/class[@name='PnsSpecificRegistrationFactory']/method[@name='getPNSHandleFieldName' and count(parameter)=0]"
-		public string PNSHandleFieldName {
+		public unsafe string PNSHandleFieldName {
 			[global::Android.Runtime.Register ("getPNSHandleFieldName", "()Ljava/lang/String;", "GetGetPNSHandleFieldNameHandler")]
 			get {
 				const string __id = "getPNSHandleFieldName.()Ljava/lang/String;";

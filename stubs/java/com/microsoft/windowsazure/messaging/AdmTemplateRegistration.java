@@ -1,0 +1,28 @@
+// Stand-in for the Notification Hubs SDK's AdmTemplateRegistration (com.microsoft.windowsazure.messaging), written from the binding's JNI signatures.
+package com.microsoft.windowsazure.messaging;
+
+import org.w3c.dom.Document;
+import org.w3c.dom.Element;
+
+public class AdmTemplateRegistration extends TemplateRegistration {
+	AdmTemplateRegistration(String notificationHubPath) {
+		super(notificationHubPath);
+	}
+
+	@Override
+	protected String getSpecificPayloadNodeName() {
+		return "AdmTemplateRegistrationDescription";
+	}
+
+	@Override
+	protected void appendCustomPayload(Document doc, Element templateRegistrationDescription) {
+		appendNodeWithValue(doc, templateRegistrationDescription, AdmNativeRegistration.PNS_HANDLE_NODE, mPNSHandle);
+		super.appendCustomPayload(doc, templateRegistrationDescription);
+	}
+
+	@Override
+	protected void loadCustomXmlData(Element payloadNode) {
+		mPNSHandle = getNodeValue(payloadNode, AdmNativeRegistration.PNS_HANDLE_NODE);
+		super.loadCustomXmlData(payloadNode);
+	}
+}
