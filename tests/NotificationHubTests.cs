@@ -54,6 +54,8 @@ namespace WindowsAzure.Messaging.Tests
 		{
 			var registration = Assert.IsType<GcmNativeRegistration> (NewHub ("native").Register ("handle", "a", "b"));
 			Assert.Matches ("^<GcmRegistrationDescription><RegistrationId>.+</RegistrationId>.*<Tags>a,b</Tags><GcmRegistrationId>handle</GcmRegistrationId>", registration.ToString ());
+			// A registration without a PNS handle could never be reached: it is refused, not made
+			Assert.Contains ("pnsHandle", Assert.Throws<Java.Lang.Exception> (() => NewHub ("native").Register ("")).Message);
 		}
 
 		[Fact]
@@ -65,6 +67,10 @@ namespace WindowsAzure.Messaging.Tests
 			Assert.Equal (RegistrationId (first), RegistrationId (second));
 			Assert.Contains ("<Tags>b</Tags><GcmRegistrationId>new-handle</GcmRegistrationId>", second.ToString ());
 			Assert.NotEqual (RegistrationId (first), RegistrationId (NewHub ("again").Register ("handle")));
+			// Moved to another hub, the kept id is not that hub's: registering there must not take over another device's registration
+			var other = NewHub ("again-elsewhere").Register ("other-handle");
+			hub.NotificationHubPath = "again-elsewhere";
+			Assert.NotEqual (RegistrationId (other), RegistrationId (hub.Register ("handle")));
 		}
 
 		[Fact]
@@ -93,6 +99,7 @@ namespace WindowsAzure.Messaging.Tests
 			var registration = hub.RegisterBaidu ("user", "channel", "a");
 			Assert.Equal ("RegistrationInvoker", registration.GetType ().Name);
 			Assert.Contains ("<Tags>a</Tags><BaiduUserIdChannelId>user-channel</BaiduUserIdChannelId>", registration.ToString ());
+			Assert.Contains ("channelId", Assert.Throws<Java.Lang.Exception> (() => hub.RegisterBaidu ("user", null)).Message);
 			var template = hub.RegisterBaiduTemplate ("user", "channel", "greeting", "body");
 			Assert.Equal ("TemplateRegistrationInvoker", template.GetType ().Name);
 			Assert.Equal ("greeting", template.TemplateName);

@@ -61,11 +61,17 @@ public class NotificationHub {
 	}
 
 	public Registration registerBaidu(String userId, String channelId, String... tags) throws Exception {
+		if (userId == null || userId.isEmpty() || channelId == null || channelId.isEmpty()) {
+			throw new IllegalArgumentException("userId or channelId is null or empty");
+		}
 		Registration registration = PnsSpecificRegistrationFactory.getInstance().createNativeRegistration(RegistrationType.baidu, mNotificationHubPath);
 		return register(NATIVE_REGISTRATION_NAME, registration, userId + "-" + channelId, tags);
 	}
 
 	public TemplateRegistration registerBaiduTemplate(String userId, String channelId, String templateName, String template, String... tags) throws Exception {
+		if (userId == null || userId.isEmpty() || channelId == null || channelId.isEmpty()) {
+			throw new IllegalArgumentException("userId or channelId is null or empty");
+		}
 		TemplateRegistration registration = PnsSpecificRegistrationFactory.getInstance().createTemplateRegistration(RegistrationType.baidu, mNotificationHubPath);
 		return registerTemplate(registration, userId + "-" + channelId, templateName, template, tags);
 	}
@@ -80,6 +86,9 @@ public class NotificationHub {
 	// Updates the registration kept under this name, or where there is none, or the hub no longer holds it, registers anew;
 	// the registration comes back as the hub holds it
 	private Registration register(String name, Registration registration, String pnsHandle, String[] tags) throws Exception {
+		if (pnsHandle == null || pnsHandle.isEmpty()) {
+			throw new IllegalArgumentException("pnsHandle is null or empty");
+		}
 		registration.mPNSHandle = pnsHandle;
 		registration.addTags(tags);
 		registration.mRegistrationId = mRegistrationIds.get(name);

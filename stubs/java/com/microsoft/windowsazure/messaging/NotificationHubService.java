@@ -6,6 +6,7 @@ import java.util.ArrayList;
 import java.util.HashMap;
 import java.util.List;
 import java.util.Map;
+import java.util.concurrent.atomic.AtomicInteger;
 
 import org.w3c.dom.Element;
 
@@ -15,7 +16,8 @@ final class NotificationHubService {
 	private static final Map<String, NotificationHubService> sHubs = new HashMap<String, NotificationHubService>();
 
 	private final Map<String, String> mDescriptions = new HashMap<String, String>();
-	private int mLastRegistrationId;
+	// Registration ids are unique across hubs, as the service's are, so that a kept id is never another hub's
+	private static final AtomicInteger sLastRegistrationId = new AtomicInteger();
 
 	// A request is refused with 401 unless its key name is one of the hub's two default rules and it has a key
 	static NotificationHubService connect(Map<String, String> connection, String hubPath) throws NotificationHubUnauthorizedException {
@@ -31,7 +33,7 @@ final class NotificationHubService {
 
 	// Holds the registration under a new id
 	synchronized String create(Registration registration) throws Exception {
-		registration.mRegistrationId = String.valueOf(++mLastRegistrationId);
+		registration.mRegistrationId = String.valueOf(sLastRegistrationId.incrementAndGet());
 		return store(registration);
 	}
 
