@@ -61,19 +61,21 @@ public class NotificationHub {
 	}
 
 	public Registration registerBaidu(String userId, String channelId, String... tags) throws Exception {
-		if (userId == null || userId.isEmpty() || channelId == null || channelId.isEmpty()) {
-			throw new IllegalArgumentException("userId or channelId is null or empty");
-		}
 		Registration registration = PnsSpecificRegistrationFactory.getInstance().createNativeRegistration(RegistrationType.baidu, mNotificationHubPath);
-		return register(NATIVE_REGISTRATION_NAME, registration, userId + "-" + channelId, tags);
+		return register(NATIVE_REGISTRATION_NAME, registration, getBaiduPnsHandle(userId, channelId), tags);
 	}
 
 	public TemplateRegistration registerBaiduTemplate(String userId, String channelId, String templateName, String template, String... tags) throws Exception {
+		TemplateRegistration registration = PnsSpecificRegistrationFactory.getInstance().createTemplateRegistration(RegistrationType.baidu, mNotificationHubPath);
+		return registerTemplate(registration, getBaiduPnsHandle(userId, channelId), templateName, template, tags);
+	}
+
+	// A Baidu registration's PNS handle: "userId-channelId"
+	private static String getBaiduPnsHandle(String userId, String channelId) {
 		if (userId == null || userId.isEmpty() || channelId == null || channelId.isEmpty()) {
 			throw new IllegalArgumentException("userId or channelId is null or empty");
 		}
-		TemplateRegistration registration = PnsSpecificRegistrationFactory.getInstance().createTemplateRegistration(RegistrationType.baidu, mNotificationHubPath);
-		return registerTemplate(registration, userId + "-" + channelId, templateName, template, tags);
+		return userId + "-" + channelId;
 	}
 
 	private TemplateRegistration registerTemplate(TemplateRegistration registration, String pnsHandle, String templateName, String template, String[] tags) throws Exception {
