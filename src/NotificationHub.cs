@@ -36,26 +36,26 @@ namespace WindowsAzure.Messaging {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.microsoft.windowsazure.messaging']/class[@name='NotificationHub']/constructor[@name='NotificationHub' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='android.content.Context']]"
 		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Landroid/content/Context;)V", "")]
-		public unsafe NotificationHub (string p0, string p1, global::Android.Content.Context p2)
+		public unsafe NotificationHub (string notificationHubPath, string connectionString, global::Android.Content.Context context)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
 
-			IntPtr native_p0 = JNIEnv.NewString (p0);
-			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_notificationHubPath = JNIEnv.NewString (notificationHubPath);
+			IntPtr native_connectionString = JNIEnv.NewString (connectionString);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue (native_p0);
-				__args [1] = new JniArgumentValue (native_p1);
-				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+				__args [0] = new JniArgumentValue (native_notificationHubPath);
+				__args [1] = new JniArgumentValue (native_connectionString);
+				__args [2] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/String;Landroid/content/Context;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;Ljava/lang/String;Landroid/content/Context;)V", this, __args);
 			} finally {
-				JNIEnv.DeleteLocalRef (native_p0);
-				JNIEnv.DeleteLocalRef (native_p1);
-				GC.KeepAlive (p2);
+				JNIEnv.DeleteLocalRef (native_notificationHubPath);
+				JNIEnv.DeleteLocalRef (native_connectionString);
+				GC.KeepAlive (context);
 			}
 		}
 
