@@ -102,15 +102,10 @@ namespace WindowsAzure.Messaging
 		protected override unsafe void AppendCustomPayload (global::Org.W3c.Dom.IDocument doc, global::Org.W3c.Dom.IElement templateRegistrationDescription)
 		{
 			const string __id = "appendCustomPayload.(Lorg/w3c/dom/Document;Lorg/w3c/dom/Element;)V";
-			IntPtr native_doc = (doc == null) ? IntPtr.Zero : ((global::Java.Lang.Object) doc).Handle;
-			IntPtr native_templateRegistrationDescription = (templateRegistrationDescription == null) ? IntPtr.Zero : ((global::Java.Lang.Object) templateRegistrationDescription).Handle;
-			try {
-				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (native_doc);
-				__args [1] = new JniArgumentValue (native_templateRegistrationDescription);
-				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-			} finally {
-			}
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue ((doc == null) ? IntPtr.Zero : ((global::Java.Lang.Object) doc).Handle);
+			__args [1] = new JniArgumentValue ((templateRegistrationDescription == null) ? IntPtr.Zero : ((global::Java.Lang.Object) templateRegistrationDescription).Handle);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 		}
 
 		static Delegate cb_loadCustomXmlData_Lorg_w3c_dom_Element_;
@@ -135,13 +130,9 @@ namespace WindowsAzure.Messaging
 		protected override unsafe void LoadCustomXmlData (global::Org.W3c.Dom.IElement payloadNode)
 		{
 			const string __id = "loadCustomXmlData.(Lorg/w3c/dom/Element;)V";
-			IntPtr native_payloadNode = (payloadNode == null) ? IntPtr.Zero : ((global::Java.Lang.Object) payloadNode).Handle;
-			try {
-				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (native_payloadNode);
-				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-			} finally {
-			}
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue ((payloadNode == null) ? IntPtr.Zero : ((global::Java.Lang.Object) payloadNode).Handle);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 		}
 
 	}
