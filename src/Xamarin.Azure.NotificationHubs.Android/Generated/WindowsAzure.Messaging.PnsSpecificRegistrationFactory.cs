@@ -105,7 +105,7 @@ namespace WindowsAzure.Messaging {
 		{
 			const string __id = "setRegistrationType.(Lcom/microsoft/windowsazure/messaging/Registration$RegistrationType;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((type == null) ? IntPtr.Zero : ((global::Java.Lang.Object) type).Handle);
+			__args [0] = new JniArgumentValue ((type == null) ? IntPtr.Zero : type.Handle);
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			global::System.GC.KeepAlive (type);
 		}

@@ -40,7 +40,7 @@ namespace WindowsAzure.Messaging
 			try
 			{
 				JniArgumentValue* __args = stackalloc JniArgumentValue[3];
-				__args[0] = new JniArgumentValue((endPoint == null) ? IntPtr.Zero : ((Java.Lang.Object)endPoint).Handle);
+				__args[0] = new JniArgumentValue((endPoint == null) ? IntPtr.Zero : endPoint.Handle);
 				__args[1] = new JniArgumentValue(native_keyName);
 				__args[2] = new JniArgumentValue(native_accessSecret);
 				var __rm = _members.StaticMethods.InvokeObjectMethod("createUsingSharedAccessKey.(Ljava/net/URI;Ljava/lang/String;Ljava/lang/String;)Ljava/lang/String;", __args);
@@ -61,7 +61,7 @@ namespace WindowsAzure.Messaging
 			try
 			{
 				JniArgumentValue* __args = stackalloc JniArgumentValue[2];
-				__args[0] = new JniArgumentValue((endPoint == null) ? IntPtr.Zero : ((Java.Lang.Object)endPoint).Handle);
+				__args[0] = new JniArgumentValue((endPoint == null) ? IntPtr.Zero : endPoint.Handle);
 				__args[1] = new JniArgumentValue(native_fullAccessSecret);
 				var __rm = _members.StaticMethods.InvokeObjectMethod("createUsingSharedAccessKeyWithFullAccess.(Ljava/net/URI;Ljava/lang/String;)Ljava/lang/String;", __args);
 				return JNIEnv.GetString(__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -80,7 +80,7 @@ namespace WindowsAzure.Messaging
 			try
 			{
 				JniArgumentValue* __args = stackalloc JniArgumentValue[2];
-				__args[0] = new JniArgumentValue((endPoint == null) ? IntPtr.Zero : ((Java.Lang.Object)endPoint).Handle);
+				__args[0] = new JniArgumentValue((endPoint == null) ? IntPtr.Zero : endPoint.Handle);
 				__args[1] = new JniArgumentValue(native_listenAccessSecret);
 				var __rm = _members.StaticMethods.InvokeObjectMethod("createUsingSharedAccessKeyWithListenAccess.(Ljava/net/URI;Ljava/lang/String;)Ljava/lang/String;", __args);
 				return JNIEnv.GetString(__rm.Handle, JniHandleOwnership.TransferLocalRef);
