@@ -27,7 +27,7 @@ final class NotificationHubService {
 			throw new NotificationHubUnauthorizedException();
 		}
 		synchronized (sHubs) {
-			return sHubs.computeIfAbsent(connection.get("Endpoint") + "|" + hubPath, hub -> new NotificationHubService());
+			return sHubs.computeIfAbsent(connection.get("Endpoint") + "|" + hubPath, endpointAndPath -> new NotificationHubService());
 		}
 	}
 
